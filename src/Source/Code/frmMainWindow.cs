@@ -1,0 +1,851 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Windows.Forms;
+
+namespace StockRunnersLayout
+{
+    public partial class frmMainWindow : Form
+    {
+
+        private string vSelectedMarket = "";
+
+        List<StockRunner> vStockRunnerList = new List<StockRunner>();        //this is all runners present in the market
+        List<StockRunner> vThreeDayRunners = new List<StockRunner>();        //this are the 3 day runners
+        List<StockRunner> vFiveDayRunners = new List<StockRunner>();         //this are the 5 day runners
+
+        DateTime[] vDateList = new DateTime[5];
+        StockRunner vLastSelected = null;
+
+        public frmMainWindow()
+        {
+            InitializeComponent();
+            LoadMarkets();
+            if (cbMarket.Items.Count > 0) cbMarket.Text = cbMarket.Items[0].ToString();
+            cbPriceRange.Text = "All prices";
+            cbVolumeRange.Text = "min 30.000";
+            cbVolumeRange_SelectedIndexChanged(null, null);
+            cbOrder.Text = "Price difference";
+
+            gbGeneralSettings.ForeColor = System.Drawing.Color.Gold;
+            gbOverview.ForeColor = System.Drawing.Color.Gold;
+            msToolBar.ForeColor = System.Drawing.Color.Gold;
+
+            if (CheckMarketUpdates() != "") btnDLUpdates.Visible = true;
+        }
+
+        private void LoadMarkets()
+        {
+            if (File.Exists("symbols/markets.txt"))
+            {
+                StreamReader vMarketReader = File.OpenText("symbols/markets.txt");
+                cbMarket.Items.Clear();
+                string Market;
+                while (vMarketReader.Peek() >= 0)
+                {
+                    Market = vMarketReader.ReadLine();
+                    if (Market != "") cbMarket.Items.Add(Market.Split(';')[0]);
+                }
+                vMarketReader.Close();
+            }
+        }
+
+        private string CheckMarketUpdates()
+        {
+            // Check for market updates
+            List<string> dlList = new List<string>();
+            List<string> fsList = new List<string>();
+            string retstring = "";
+            string pLoc = "http://vallalia.example/stockrunners/symbols/markets.txt";
+            string vRead = "";
+            Stream fileStream = null;
+
+            // Try download
+            try
+            {
+                WebClient client = new WebClient();
+                fileStream = client.OpenRead(pLoc);
+            }
+            catch
+            {
+            }
+
+            // Create dl markets list
+            if (fileStream != null)
+            {
+                StreamReader sr = new StreamReader(fileStream);
+                while (vRead != null)
+                {
+                    vRead = sr.ReadLine();
+                    if (vRead != null && vRead != "") dlList.Add(vRead);
+                }
+                sr.Close();
+            }
+
+            // Create own markets list, check for changed markets while processing
+            if (File.Exists("symbols/markets.txt"))
+            {
+                StreamReader vMarketReader = File.OpenText("symbols/markets.txt");
+                string Market;
+                while (vMarketReader.Peek() >= 0)
+                {
+                    Market = vMarketReader.ReadLine();
+                    if (Market != "") fsList.Add(Market);
+                }
+                vMarketReader.Close();
+
+                foreach (string VARIABLE in fsList)
+                {
+                    if (!dlList.Contains(VARIABLE))
+                    {
+                        // Market removed or changed
+                        retstring = retstring + "," + VARIABLE.Split(';')[0];
+                    }
+                }
+
+                foreach (string VARIABLE in dlList)
+                {
+                    if (!fsList.Contains(VARIABLE) && !retstring.Split(',').Contains(VARIABLE.Split(';')[0]))
+                    {
+                        // New market found
+                        retstring = retstring + "," + VARIABLE.Split(';')[0];
+                    }
+                }
+            }
+            // No markets.txt yet, download them automatically
+            else
+            {
+                foreach (string VARIABLE in dlList)
+                {
+                    retstring = retstring + "," + VARIABLE.Split(';')[0];
+                }
+            }
+
+            return retstring.Trim(',');
+        }
+
+        private void UpdateMarkets(string[] vMarketList)
+        {
+            // Loop symbols
+            string vMarket;
+
+            foreach (string marketitem in vMarketList)
+            {
+                vMarket = marketitem;
+                DownloadFile("http://www.vallalia.example/stockrunners/symbols/" + vMarket + "_symbols.txt", "symbols/" + vMarket + "_symbols.txt");
+            }
+            DownloadFile("http://www.vallalia.example/stockrunners/symbols/markets.txt", "symbols/markets.txt");
+        }
+
+        private void DownloadFile(string pDLLoc, string pDestLoc)
+        {
+            Stream fileStream = null;
+            StreamReader sr;
+
+            // Try download
+            try
+            {
+                WebClient client = new WebClient();
+                fileStream = client.OpenRead(pDLLoc);
+            }
+            catch
+            {
+                MessageBox.Show("Error downloading " + pDLLoc);
+            }
+
+            if (fileStream != null)
+            {
+                sr = new StreamReader(fileStream);
+
+                string vRead;
+                vRead = "";
+                using (TextWriter writer = new StreamWriter(pDestLoc, false))
+                {
+                    while (vRead != null)
+                    {
+                        vRead = sr.ReadLine();
+                        if (vRead != null) writer.WriteLine(vRead);
+                    }
+                    sr.Close();
+                    writer.Close();
+                }
+            }
+        }
+
+        private string[] DownloadHistoryInfo(string pSymbol, bool pSaveDates)
+        {
+            //read from internet
+            DateTime vBeginDate = DateTime.Now.AddDays(-1);
+            DateTime vCurrent = DateTime.Now.AddDays(-10);
+            string vSource = "http://ichart.finance.yahoo.com/table.csv?s=" + pSymbol + "&a=" + ((int)(vCurrent.Month - 1)).ToString() + "&b=" + (vCurrent.Day).ToString() + "&c=" + (vCurrent.Year).ToString() +
+                                                                                              "&d=" + ((int)(vBeginDate.Month - 1)).ToString() + "&e=" + (vBeginDate.Day).ToString() + "&f=" + (vBeginDate.Year).ToString() + "&g=d&ignore=.csv";
+            List<string> vResult = new List<string>();
+            Stream fileStream = null;
+
+            try
+            {
+                WebClient client = new WebClient();
+                fileStream = client.OpenRead(vSource);
+            }
+            catch
+            {
+            }
+
+            if (fileStream != null)
+            {
+                StreamReader sr = new StreamReader(fileStream);
+
+                //SaveDates
+                string tmpString = "";
+                int tmpInt = 0;
+                string[] tmpSplit;
+
+                try
+                {
+                    while (tmpString != null)
+                    {
+                        tmpString = sr.ReadLine();
+                        if (tmpString != null)
+                        {
+                            if (tmpString != "" && !tmpString.StartsWith("Date"))
+                            {
+                                vResult.Add(tmpString);
+                                if (pSaveDates && tmpInt < 5)
+                                {
+                                    tmpSplit = tmpString.Split(',')[0].Split('-');
+                                    vDateList[tmpInt] = new DateTime(int.Parse(tmpSplit[0]), int.Parse(tmpSplit[1]), int.Parse(tmpSplit[2]));
+                                }
+                                else
+                                {
+                                    if (tmpInt == 0)
+                                    {
+                                        tmpSplit = tmpString.Split(',')[0].Split('-');
+                                        if (vDateList[0] != new DateTime(int.Parse(tmpSplit[0]), int.Parse(tmpSplit[1]), int.Parse(tmpSplit[2])))
+                                        {
+                                            fileStream.Close();
+                                            vResult.Clear();
+                                            return vResult.ToArray();
+                                        }
+                                    }
+                                }
+                                tmpInt++;
+                            }
+                        }
+                    }
+                }
+                catch
+                {
+                    vResult.Clear();
+                }
+                fileStream.Close();
+            }
+            return vResult.ToArray();
+        }
+
+        private void DownloadCurrentInfo()
+        {
+        }
+
+        private void RefreshStockList()
+        {
+            List<string> vMarketList = new List<string>();
+            vMarketList = GetSymbolList(cbMarket.Text);
+            vStockRunnerList.Clear();
+            lbRunners3days.Items.Clear();
+            lbRunners5days.Items.Clear();
+            vThreeDayRunners.Clear();
+            vFiveDayRunners.Clear();
+
+            string vSymbol;
+            StockRunner vStockRunner;
+            string tmp;
+
+
+            if (vMarketList.Count == 0) return;
+
+            string[] vTmpSplit = DownloadHistoryInfo("YHOO", true);
+
+            int i = 4;
+            while (i >= 0)
+            {
+                //loop through all datelist to see if history files exist
+                //if one is missing, then break
+                if (vDateList.Count() > i)
+                {
+                    if (!CheckHistoryExists(vDateList[i])) break;
+                }
+                i--;
+            }
+
+            bool vResult = false;
+
+            if (i < 1)
+            {
+                lblStatus.Text = "Loading from files";
+                lblStatusPerc.Text = "0%";
+                pbDownload.Value = 0;
+                Application.DoEvents();
+
+                //No new data available
+                //fill all in from history files
+
+                foreach (string VARIABLE in vMarketList)
+                {
+                    vStockRunnerList.Add(new StockRunner(VARIABLE));
+                }
+
+                if (i == 0)
+                {
+                    vResult = false;
+                }
+                else vResult = LoadHistory(vDateList[0]);
+
+                if (vResult)
+                {
+                    pbDownload.Value = 20;
+                    lblStatusPerc.Text = "20%";
+                    Application.DoEvents();
+                }
+                if (vResult)
+                {
+                    vResult = LoadHistory(vDateList[1]);
+                    pbDownload.Value = 40;
+                    lblStatusPerc.Text = "40%";
+                    Application.DoEvents();
+                }
+                if (vResult)
+                {
+                    vResult = LoadHistory(vDateList[2]);
+                    pbDownload.Value = 60;
+                    lblStatusPerc.Text = "60%";
+                    Application.DoEvents();
+                }
+                if (vResult)
+                {
+                    vResult = LoadHistory(vDateList[3]);
+                    pbDownload.Value = 80;
+                    lblStatusPerc.Text = "80%";
+                    Application.DoEvents();
+                }
+                if (vResult)
+                {
+                    vResult = LoadHistory(vDateList[4]);
+                    pbDownload.Value = 100;
+                    lblStatusPerc.Text = "100%";
+                    Application.DoEvents();
+                }
+            }
+
+            if (vResult)
+            {
+                foreach (StockRunner VARIABLE in vStockRunnerList)
+                {
+                    VARIABLE.RefreshContents();
+                }
+            }
+            else
+            {
+                lblStatus.Text = "Downloading stock information";
+                lblStatusPerc.Text = "0%";
+                pbDownload.Value = 0;
+                Application.DoEvents();
+
+                int j = 0;
+                foreach (string VARIABLE in vMarketList)
+                {
+                    vSymbol = VARIABLE;
+                    vTmpSplit = DownloadHistoryInfo(vSymbol, false);
+                    vStockRunner = new StockRunner(vSymbol);
+                    if (vTmpSplit != null)
+                    {
+                        if (vTmpSplit.Count() > 0)
+                        {
+                            foreach (string str in vTmpSplit)
+                            {
+                                vStockRunner.FillFromList(str, 5, 6);
+                            }
+                            vStockRunner.RefreshContents();
+                        }
+                    }
+                    vStockRunnerList.Add(vStockRunner);
+                    j++;
+                    pbDownload.Value = (100 * j) / vMarketList.Count;
+                    lblStatus.Text = "Downloading stock information (" + j + " of " + vMarketList.Count + ")";
+                    lblStatusPerc.Text = pbDownload.Value.ToString() + "%";
+                    Application.DoEvents();
+                }
+
+                SaveHistory(vDateList[0], 0);
+                SaveHistory(vDateList[1], 1);
+                SaveHistory(vDateList[2], 2);
+                SaveHistory(vDateList[3], 3);
+                SaveHistory(vDateList[4], 4);
+            }
+        }
+
+        private List<string> GetSymbolList(string pMarket)
+        {
+
+            List<string> vResult = new List<string>();
+            string vSymbol;
+
+            if (File.Exists("symbols/" + pMarket + "_symbols.txt"))
+            {
+                StreamReader vMarketReader = File.OpenText("symbols/" + pMarket + "_symbols.txt");
+                while (vMarketReader.Peek() >= 0)
+                {
+                    vSymbol = vMarketReader.ReadLine();
+                    if (vSymbol != "") vResult.Add(vSymbol);
+                }
+                vMarketReader.Close();
+            }
+            else MessageBox.Show("No symbols found for market \"" + pMarket + "\"");
+            return vResult;
+        }
+
+        private void SaveHistory(DateTime pPeriod, int pPosition)
+        {
+            string vFile = GetHistoryFile(vSelectedMarket, pPeriod);
+            if (!Directory.Exists("history")) Directory.CreateDirectory("history");
+            if (!File.Exists(vFile))
+            {
+                using (TextWriter writer = new StreamWriter(vFile, false))
+                {
+                    foreach (StockRunner toto in vStockRunnerList)
+                    {
+                        writer.WriteLine(toto.GetInfoString(pPosition));
+                    }
+                    writer.Close();
+                }
+            }
+        }
+
+        private string GetHistoryFile(string pMarket, DateTime pPeriod)
+        {
+            return "history/" + pMarket + "_" + pPeriod.Month.ToString().PadLeft(2, '0') + "-" + pPeriod.Day.ToString().PadLeft(2, '0') + "-" + pPeriod.Year.ToString() + ".txt";
+        }
+
+        private bool CheckHistoryExists(DateTime pPeriod)
+        {
+            //checks if a history file of that time exists
+            string vFile = GetHistoryFile(vSelectedMarket, pPeriod);
+            return (File.Exists(vFile));
+        }
+
+        private bool LoadHistory(DateTime pPeriod)
+        {
+            string vFile = GetHistoryFile(vSelectedMarket, pPeriod);
+            string tmp;
+            string[] vSplit;
+            int i = 0;
+
+            if (CheckHistoryExists(pPeriod))
+            {
+                StreamReader reader = File.OpenText(vFile);
+                while (reader.Peek() >= 0)
+                {
+                    tmp = reader.ReadLine();
+                    if (tmp != "")
+                    {
+                        vSplit = tmp.Split('\t');
+                        if (vSplit[0] == vStockRunnerList[i].Symbol)
+                        {
+                            vStockRunnerList[i].FillFromList(vSplit[1].Replace(',', '.') + "," + vSplit[2], 1, 2);
+                        }
+                        else return false;
+                        i++;
+                    }
+                }
+                reader.Close();
+            }
+            return true;
+        }
+
+        private void FilterRunners()
+        {
+            var tmpVol = (cbVolumeRange.Text == "Rising");
+            decimal vPriceLow, vPriceHigh;
+            decimal vVolumeLow, vVolumeHigh;
+            //will add runners to the listboxes depending on the combobox values
+
+            try
+            {
+                vPriceLow = decimal.Parse(tbBottomRange.Text);
+                vPriceHigh = decimal.Parse(tbTopRange.Text);
+            }
+            catch
+            {
+                vPriceLow = 0;
+                vPriceHigh = 0;
+            }
+
+            try
+            {
+                vVolumeLow = decimal.Parse(tbBottomVolume.Text);
+                vVolumeHigh = decimal.Parse(tbTopVolume.Text);
+            }
+            catch
+            {
+                vVolumeLow = 0;
+                vVolumeHigh = 0;
+            }
+
+            lbRunners3days.Items.Clear();
+            lbRunners5days.Items.Clear();
+
+            if (tmpVol) // Volume rising
+            {
+                foreach (StockRunner toto in vThreeDayRunners)
+                {
+                    if (toto.IsThreeDayRunner(true))
+                    {
+                        if (toto.HasValidPrice(vPriceLow, vPriceHigh)) lbRunners3days.Items.Add(toto);
+                    }
+                }
+                foreach (StockRunner toto in vFiveDayRunners)
+                {
+                    if (toto.IsFiveDayRunner(true))
+                    {
+                        if (toto.HasValidPrice(vPriceLow, vPriceHigh)) lbRunners5days.Items.Add(toto);
+                    }
+                }
+            }
+            else //Normal
+            {
+                foreach (StockRunner toto in vThreeDayRunners)
+                {
+                    if (toto.HasValidPrice(vPriceLow, vPriceHigh) && toto.HasValidVolume(vVolumeLow, vVolumeHigh, 3)) lbRunners3days.Items.Add(toto);
+                }
+                foreach (StockRunner toto in vFiveDayRunners)
+                {
+                    if (toto.HasValidPrice(vPriceLow, vPriceHigh) && toto.HasValidVolume(vVolumeLow, vVolumeHigh, 5)) lbRunners5days.Items.Add(toto);
+                }
+            }
+        }
+
+        private void SaveAllRunners(string pPath)
+        {
+            string filepath = pPath;
+            string header = "Key;Close Price 1 day ago;Close Price 2 days ago;Close Price 3 days ago;Close Price 4 days ago;Close Price 5 days ago;Volume 1 day ago;Volume 2 days ago;Volume 3 days ago;Volume 4 days ago;Volume 5 days ago";
+            TextWriter writer = new StreamWriter(filepath, false);
+            writer.WriteLine("3 Day Runners");
+            writer.WriteLine(header);
+            foreach (StockRunner VARIABLE in vThreeDayRunners)
+            {
+                writer.WriteLine(VARIABLE.GetFullInfoString());
+            }
+            writer.WriteLine("");
+            writer.WriteLine("5 Day Runners");
+            writer.WriteLine(header);
+            foreach (StockRunner VARIABLE in vFiveDayRunners)
+            {
+                writer.WriteLine(VARIABLE.GetFullInfoString());
+            }
+            writer.WriteLine("");
+            writer.WriteLine("");
+            writer.WriteLine("All stock history info");
+            writer.WriteLine(header);
+            foreach (StockRunner VARIABLE in vStockRunnerList)
+            {
+                writer.WriteLine(VARIABLE.GetFullInfoString());
+            }
+            writer.Close();
+        }
+
+        #region EventHandlers
+
+        private void comboBox2_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            bool tmpBool = (cbPriceRange.Text == "Custom...");
+
+            tbBottomRange.Enabled = tmpBool;
+            tbTopRange.Enabled = tmpBool;
+
+            if (tmpBool == true)
+            {
+                tbBottomRange.Text = "0";
+                tbTopRange.Text = "30";
+            }
+            else
+            {
+                if (cbPriceRange.Text == "All prices")
+                {
+                    tbBottomRange.Text = "0";
+                    tbTopRange.Text = "0";
+                }
+                else
+                {
+                    tbBottomRange.Text = cbPriceRange.Text.Split(' ')[0];
+                    tbTopRange.Text = cbPriceRange.Text.Split(' ')[2];
+                }
+
+                FilterRunners();
+            }
+        }
+
+        private void button3_Click(object sender, EventArgs e)
+        {
+            //launch chart url
+            if (vLastSelected != null) System.Diagnostics.Process.Start("http://finance.yahoo.com/q/bc?s=" + vLastSelected.Symbol);
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            //launch details url
+            if (vLastSelected != null) System.Diagnostics.Process.Start("http://finance.yahoo.com/q/hp?s=" + vLastSelected.Symbol);
+        }
+
+        private void closeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void setButtonsSensitive(bool pActivate)
+        {
+            btnShowRunners.Enabled = pActivate;
+            btnShowDetails.Enabled = pActivate;
+            btnShowChart.Enabled = pActivate;
+            cbMarket.Enabled = pActivate;
+            cbPriceRange.Enabled = pActivate;
+            cbVolumeRange.Enabled = pActivate;
+            fileToolStripMenuItem.Enabled = pActivate;
+            toolsToolStripMenuItem.Enabled = pActivate;
+            aboutToolStripMenuItem.Enabled = pActivate;
+        }
+
+        private void btnShowRunners_Click(object sender, EventArgs e)
+        {
+            setButtonsSensitive(false);
+            Cursor.Current = Cursors.WaitCursor;
+            vLastSelected = null;
+            lbRunners3days.SelectedIndex = -1;
+            lbRunners5days.SelectedIndex = -1;
+            vSelectedMarket = cbMarket.Text;
+            RefreshStockList();
+            lblStatus.Text = "Filtering runners";
+            lblStatusPerc.Text = "0%";
+            pbDownload.Value = 0;
+            Application.DoEvents();
+            foreach (StockRunner vRunner in vStockRunnerList)
+            {
+                if (vRunner.IsThreeDayRunner(false)) vThreeDayRunners.Add(vRunner);
+                if (vRunner.IsFiveDayRunner(false))
+                {
+                    vFiveDayRunners.Add(new StockRunner(vRunner));
+                }
+            }
+            FilterRunners();
+            lblStatus.Text = "Ready";
+            lblStatusPerc.Text = "100%";
+            pbDownload.Value = 100;
+            setButtonsSensitive(true);
+            Cursor.Current = Cursors.Default;
+        }
+
+        private void cbMarket_Leave(object sender, EventArgs e)
+        {
+            if (!cbMarket.Items.Contains(cbMarket.Text)) cbMarket.Text = cbMarket.Items[0].ToString();
+        }
+
+        private void lbRunners3days_Enter(object sender, EventArgs e)
+        {
+            lbRunners5days.SelectedIndex = -1;
+        }
+
+        private void lbRunners5days_Enter(object sender, EventArgs e)
+        {
+            lbRunners3days.SelectedIndex = -1;
+        }
+
+        private void lbRunners3days_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (lbRunners3days.SelectedItem != null)
+            {
+                vLastSelected = (StockRunner)lbRunners3days.SelectedItem;
+            }
+        }
+
+        private void lbRunners5days_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (lbRunners5days.SelectedItem != null)
+            {
+                vLastSelected = (StockRunner)lbRunners5days.SelectedItem;
+            }
+        }
+
+        private void cbVolumeRange_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            bool tmpBool = (cbVolumeRange.Text == "Custom...");
+
+            tbBottomVolume.Enabled = tmpBool;
+            tbTopVolume.Enabled = tmpBool;
+
+            if (tmpBool == true)
+            {
+                tbBottomVolume.Text = "30000";
+                tbTopVolume.Text = "0";
+            }
+            else
+            {
+                if (cbVolumeRange.Text == "Ignore" || cbVolumeRange.Text == "Rising")
+                {
+                    tbBottomVolume.Text = "0";
+                    tbTopVolume.Text = "0";
+                }
+                else
+                {
+                    tbBottomVolume.Text = cbVolumeRange.Text.Split(' ')[1].Replace(".", "");
+                    tbTopVolume.Text = "0";
+                }
+                FilterRunners();
+            }
+        }
+
+        private void tbLeave(object sender, EventArgs e)
+        {
+            FilterRunners();
+        }
+
+        private void tbEnterPressed(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char)13) FilterRunners();
+        }
+
+        private void refreshToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            //delete all files in Directory "history"
+            if (Directory.Exists("history"))
+            {
+                try
+                {
+                    string[] files = Directory.GetFiles(@"history");
+                    foreach (string file in files)
+                    {
+                        try
+                        {
+                            File.Delete(file);
+                        }
+                        catch
+                        {
+                        }
+                    }
+                    Directory.Delete("history");
+                    MessageBox.Show("The history data has been cleared.", "Clear all local data");
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Error deleting the history folder: " + ex.Message);
+                }
+            }
+        }
+
+        private void exportToExcelToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog fileDialog = new SaveFileDialog();
+            fileDialog.Filter = "Excel csv (*.csv)|*.csv|All files (*.*)|*.*";
+            fileDialog.CheckFileExists = false;
+            fileDialog.InitialDirectory = Application.StartupPath;
+            if (fileDialog.ShowDialog() == DialogResult.OK)
+            {
+                SaveAllRunners(fileDialog.FileName);
+            }
+        }
+
+        #region hover events
+
+        private void fileToolStripMenuItem_MouseEnter(object sender, EventArgs e)
+        {
+            ToolStripMenuItem vTsitem = (ToolStripMenuItem)sender;
+            vTsitem.ForeColor = System.Drawing.Color.Black;
+        }
+
+        private void fileToolStripMenuItem_MouseLeave(object sender, EventArgs e)
+        {
+            ToolStripMenuItem vTsitem = (ToolStripMenuItem)sender;
+            vTsitem.ForeColor = System.Drawing.Color.Gold;
+        }
+
+        private void file_MouseEnter(object sender, EventArgs e)
+        {
+            fileToolStripMenuItem.ForeColor = System.Drawing.Color.Black;
+        }
+
+        private void file_MouseLeave(object sender, EventArgs e)
+        {
+            fileToolStripMenuItem.ForeColor = System.Drawing.Color.Gold;
+        }
+
+        private void tools_MouseEnter(object sender, EventArgs e)
+        {
+            toolsToolStripMenuItem.ForeColor = System.Drawing.Color.Black;
+        }
+
+        private void tools_MouseLeave(object sender, EventArgs e)
+        {
+            toolsToolStripMenuItem.ForeColor = System.Drawing.Color.Gold;
+        }
+
+        private void about_MouseEnter(object sender, EventArgs e)
+        {
+            aboutToolStripMenuItem.ForeColor = System.Drawing.Color.Black;
+        }
+
+        private void about_MouseLeave(object sender, EventArgs e)
+        {
+            aboutToolStripMenuItem.ForeColor = System.Drawing.Color.Gold;
+        }
+        #endregion
+
+        private void stockInformationToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // Online help
+            System.Diagnostics.Process.Start("http://www.vallalia.example/stockrunners/index.php?p=help");
+        }
+
+        private void goToHomepageToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // Homepage
+            System.Diagnostics.Process.Start("http://stockrunners.vallalia.example");
+        }
+
+        private void aboutToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            // About
+            MessageBox.Show("Stock Runners v1.0\nCopyright 2010\nVallalia & Sam\n\nStock Runners is a freeware product.", "About Stock Runners", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        private void updateMarketsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // Update the markets
+            var vUpdates = CheckMarketUpdates();
+            var vOldMarket = cbMarket.Text;
+
+            // Mark up updates
+            if (vUpdates != "")
+            {
+                if (MessageBox.Show("There are updates concerning the following markets:\n" + vUpdates + "\n\nWould you like to update now?", "Market update", MessageBoxButtons.OKCancel) == DialogResult.OK)
+                {
+                    // Update markets
+                    UpdateMarkets(vUpdates.Split(','));
+
+                    // Refresh market lists
+                    refreshToolStripMenuItem_Click(null, null);
+                    LoadMarkets();
+                    if (cbMarket.Items.Contains(vOldMarket)) cbMarket.Text = vOldMarket;
+                    else cbMarket.SelectedIndex = 0;
+
+                    MessageBox.Show("Markets updated.");
+                    btnDLUpdates.Visible = false;
+                }
+            }
+            else MessageBox.Show("There are no updates available.", "Market update");
+        }
+
+        #endregion
+
+
+    }
+}
