@@ -251,5 +251,24 @@ namespace StockRunnersLayout.Tests
             Start();
             Assert.False(Find<Button>("btnDLUpdates").Visible);
         }
+
+        [Fact]
+        public void ShowRunnersOnTheNextTradingDayWritesTheNewestHistoryOnce()
+        {
+            WriteMarket();
+            Start();
+            Find<ComboBox>("cbVolumeRange").SelectedItem = "Ignore";
+            ShowRunners();
+            DateTime vNewest = ((DateTime[])typeof(frmMainWindow).GetField("vDateList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(vWindow))[0];
+            string vNewestFile = "history/TEST_" + vNewest.ToString("MM-dd-yyyy", CultureInfo.InvariantCulture) + ".txt";
+            File.Delete(vNewestFile);
+
+            ShowRunners();
+            Assert.Equal(new[] { "UP5\t4.5\t60000", "UP3\t12\t45000", "LOW\t7\t20000", "FLAT\t8\t90000", "GONE\t\t" }, File.ReadAllLines(vNewestFile));
+
+            ShowRunners();
+            Assert.Equal(vThreeDayRunners, Shown("lbRunners3days"));
+            Assert.Equal(vFiveDayRunners, Shown("lbRunners5days"));
+        }
     }
 }

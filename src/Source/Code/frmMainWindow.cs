@@ -348,6 +348,7 @@ namespace StockRunnersLayout
             }
             else
             {
+                vStockRunnerList.Clear();
                 lblStatus.Text = "Downloading stock information";
                 lblStatusPerc.Text = "0%";
                 pbDownload.Value = 0;
