@@ -99,9 +99,9 @@ namespace StockRunnersLayout.Tests
             Find<Button>("btnShowRunners").PerformClick();
         }
 
-        private object Call(string pMethod, params object[] pArguments)
+        private void Call(string pMethod, params object[] pArguments)
         {
-            return typeof(frmMainWindow).GetMethod(pMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(vWindow, pArguments);
+            typeof(frmMainWindow).GetMethod(pMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(vWindow, pArguments);
         }
 
         private ToolStripItem MenuItem(string pMenu, string pItem)
