@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 
@@ -8,9 +10,14 @@ namespace StockRunnersLayout.Tests
         private static StockRunner Runner(string pCloses, string pVolumes)
         {
             StockRunner vRunner = new StockRunner("TST");
-            vRunner.ClosePrices = pCloses.Split(new[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries).Select(decimal.Parse).ToList();
-            vRunner.Volumes = pVolumes.Split(new[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries).Select(decimal.Parse).ToList();
+            vRunner.ClosePrices = Numbers(pCloses);
+            vRunner.Volumes = Numbers(pVolumes);
             return vRunner;
+        }
+
+        private static List<decimal> Numbers(string pList)
+        {
+            return pList.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(decimal.Parse).ToList();
         }
 
         [Theory]
