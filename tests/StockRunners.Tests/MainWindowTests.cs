@@ -141,6 +141,20 @@ namespace StockRunnersLayout.Tests
         }
 
         [Fact]
+        public void AnEmptyMarketListFromTheSiteLeavesTheMarketComboEmpty()
+        {
+            Write("symbols/markets.txt", "TEST;1\n");
+            Write("site/stockrunners/symbols/markets.txt", "");
+            Start();
+            Answer(DialogResult.OK);
+
+            MenuItem("toolsToolStripMenuItem", "updateMarketsToolStripMenuItem").PerformClick();
+            Call("cbMarket_Leave", null, null);
+
+            Assert.Empty(Find<ComboBox>("cbMarket").Items);
+        }
+
+        [Fact]
         public void ClearAllLocalDataRemovesTheHistoryFolder()
         {
             Write("symbols/markets.txt", "TEST;1\n");

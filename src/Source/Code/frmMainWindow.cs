@@ -648,7 +648,7 @@ namespace StockRunnersLayout
 
         private void cbMarket_Leave(object sender, EventArgs e)
         {
-            if (!cbMarket.Items.Contains(cbMarket.Text)) cbMarket.Text = cbMarket.Items[0].ToString();
+            if (cbMarket.Items.Count > 0 && !cbMarket.Items.Contains(cbMarket.Text)) cbMarket.Text = cbMarket.Items[0].ToString();
         }
 
         private void lbRunners3days_Enter(object sender, EventArgs e)
@@ -836,7 +836,7 @@ namespace StockRunnersLayout
                     refreshToolStripMenuItem_Click(null, null);
                     LoadMarkets();
                     if (cbMarket.Items.Contains(vOldMarket)) cbMarket.Text = vOldMarket;
-                    else cbMarket.SelectedIndex = 0;
+                    else if (cbMarket.Items.Count > 0) cbMarket.SelectedIndex = 0;
 
                     MessageBox.Show("Markets updated.");
                     btnDLUpdates.Visible = false;
