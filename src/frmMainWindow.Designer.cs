@@ -256,7 +256,7 @@ namespace StockRunnersLayout
             this.btnShowChart.TabIndex = 12;
             this.btnShowChart.Text = "Show chart online";
             this.btnShowChart.UseVisualStyleBackColor = false;
-            this.btnShowChart.Click += new System.EventHandler(this.button3_Click);
+            this.btnShowChart.Click += new System.EventHandler(this.btnShowChart_Click);
             // 
             // btnShowDetails
             // 
@@ -267,7 +267,7 @@ namespace StockRunnersLayout
             this.btnShowDetails.TabIndex = 11;
             this.btnShowDetails.Text = "Show details online";
             this.btnShowDetails.UseVisualStyleBackColor = false;
-            this.btnShowDetails.Click += new System.EventHandler(this.button2_Click);
+            this.btnShowDetails.Click += new System.EventHandler(this.btnShowDetails_Click);
             // 
             // label6
             // 
@@ -394,7 +394,7 @@ namespace StockRunnersLayout
             this.cbPriceRange.Name = "cbPriceRange";
             this.cbPriceRange.Size = new System.Drawing.Size(155, 21);
             this.cbPriceRange.TabIndex = 1;
-            this.cbPriceRange.SelectedIndexChanged += new System.EventHandler(this.comboBox2_SelectedIndexChanged);
+            this.cbPriceRange.SelectedIndexChanged += new System.EventHandler(this.cbPriceRange_SelectedIndexChanged);
             // 
             // lbRunners3days
             // 

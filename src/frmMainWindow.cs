@@ -558,7 +558,7 @@ namespace StockRunnersLayout
 
         #region EventHandlers
 
-        private void comboBox2_SelectedIndexChanged(object sender, EventArgs e)
+        private void cbPriceRange_SelectedIndexChanged(object sender, EventArgs e)
         {
             bool tmpBool = (cbPriceRange.Text == "Custom...");
 
@@ -587,13 +587,13 @@ namespace StockRunnersLayout
             }
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void btnShowChart_Click(object sender, EventArgs e)
         {
             //launch chart url
             if (vLastSelected != null) System.Diagnostics.Process.Start("http://finance.yahoo.com/q/bc?s=" + vLastSelected.Symbol);
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnShowDetails_Click(object sender, EventArgs e)
         {
             //launch details url
             if (vLastSelected != null) System.Diagnostics.Process.Start("http://finance.yahoo.com/q/hp?s=" + vLastSelected.Symbol);
