@@ -175,12 +175,10 @@ namespace StockRunnersLayout {
 
         public bool HasValidVolume(decimal pMinVolume, decimal pMaxVolume, int pAmount) {
             int vCount = 0;
-            Decimal vVolume;
 
             if (pMinVolume == 0 && pMaxVolume == 0) return true;
 
-            foreach (Decimal vVol in Volumes) {
-                vVolume = vVol;
+            foreach (Decimal vVolume in Volumes) {
                 if ((pMinVolume != 0 && vVolume < pMinVolume) || (pMaxVolume != 0 && vVolume > pMaxVolume)) return false;
                 
                 vCount++;

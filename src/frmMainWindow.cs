@@ -97,30 +97,30 @@ namespace StockRunnersLayout
                 }
                 vMarketReader.Close();
 
-                foreach (string VARIABLE in fsList)
+                foreach (string vMarket in fsList)
                 {
-                    if (!dlList.Contains(VARIABLE))
+                    if (!dlList.Contains(vMarket))
                     {
                         // Market removed or changed
-                        retstring = retstring + "," + VARIABLE.Split(';')[0];
+                        retstring = retstring + "," + vMarket.Split(';')[0];
                     }
                 }
 
-                foreach (string VARIABLE in dlList)
+                foreach (string vMarket in dlList)
                 {
-                    if (!fsList.Contains(VARIABLE) && !retstring.Split(',').Contains(VARIABLE.Split(';')[0]))
+                    if (!fsList.Contains(vMarket) && !retstring.Split(',').Contains(vMarket.Split(';')[0]))
                     {
                         // New market found
-                        retstring = retstring + "," + VARIABLE.Split(';')[0];
+                        retstring = retstring + "," + vMarket.Split(';')[0];
                     }
                 }
             }
             // No markets.txt yet, download them automatically
             else
             {
-                foreach (string VARIABLE in dlList)
+                foreach (string vMarket in dlList)
                 {
-                    retstring = retstring + "," + VARIABLE.Split(';')[0];
+                    retstring = retstring + "," + vMarket.Split(';')[0];
                 }
             }
 
@@ -130,11 +130,8 @@ namespace StockRunnersLayout
         private void UpdateMarkets(string[] vMarketList)
         {
             // Loop symbols
-            string vMarket;
-
-            foreach (string marketitem in vMarketList)
+            foreach (string vMarket in vMarketList)
             {
-                vMarket = marketitem;
                 DownloadFile("http://www.vallalia.example/stockrunners/symbols/" + vMarket + "_symbols.txt", "symbols/" + vMarket + "_symbols.txt");
             }
             DownloadFile("http://www.vallalia.example/stockrunners/symbols/markets.txt", "symbols/markets.txt");
@@ -259,10 +256,7 @@ namespace StockRunnersLayout
             vThreeDayRunners.Clear();
             vFiveDayRunners.Clear();
 
-            string vSymbol;
             StockRunner vStockRunner;
-            string tmp;
-
 
             if (vMarketList.Count == 0) return;
 
@@ -292,9 +286,9 @@ namespace StockRunnersLayout
                 //No new data available
                 //fill all in from history files
 
-                foreach (string VARIABLE in vMarketList)
+                foreach (string vSymbol in vMarketList)
                 {
-                    vStockRunnerList.Add(new StockRunner(VARIABLE));
+                    vStockRunnerList.Add(new StockRunner(vSymbol));
                 }
 
                 if (i == 0)
@@ -341,9 +335,9 @@ namespace StockRunnersLayout
 
             if (vResult)
             {
-                foreach (StockRunner VARIABLE in vStockRunnerList)
+                foreach (StockRunner vRunner in vStockRunnerList)
                 {
-                    VARIABLE.RefreshContents();
+                    vRunner.RefreshContents();
                 }
             }
             else
@@ -355,9 +349,8 @@ namespace StockRunnersLayout
                 Application.DoEvents();
 
                 int j = 0;
-                foreach (string VARIABLE in vMarketList)
+                foreach (string vSymbol in vMarketList)
                 {
-                    vSymbol = VARIABLE;
                     vTmpSplit = DownloadHistoryInfo(vSymbol, false);
                     vStockRunner = new StockRunner(vSymbol);
                     if (vTmpSplit != null)
@@ -415,9 +408,9 @@ namespace StockRunnersLayout
             {
                 using (TextWriter writer = new StreamWriter(vFile, false))
                 {
-                    foreach (StockRunner toto in vStockRunnerList)
+                    foreach (StockRunner vRunner in vStockRunnerList)
                     {
-                        writer.WriteLine(toto.GetInfoString(pPosition));
+                        writer.WriteLine(vRunner.GetInfoString(pPosition));
                     }
                     writer.Close();
                 }
@@ -499,59 +492,58 @@ namespace StockRunnersLayout
 
             if (tmpVol) // Volume rising
             {
-                foreach (StockRunner toto in vThreeDayRunners)
+                foreach (StockRunner vRunner in vThreeDayRunners)
                 {
-                    if (toto.IsThreeDayRunner(true))
+                    if (vRunner.IsThreeDayRunner(true))
                     {
-                        if (toto.HasValidPrice(vPriceLow, vPriceHigh)) lbRunners3days.Items.Add(toto);
+                        if (vRunner.HasValidPrice(vPriceLow, vPriceHigh)) lbRunners3days.Items.Add(vRunner);
                     }
                 }
-                foreach (StockRunner toto in vFiveDayRunners)
+                foreach (StockRunner vRunner in vFiveDayRunners)
                 {
-                    if (toto.IsFiveDayRunner(true))
+                    if (vRunner.IsFiveDayRunner(true))
                     {
-                        if (toto.HasValidPrice(vPriceLow, vPriceHigh)) lbRunners5days.Items.Add(toto);
+                        if (vRunner.HasValidPrice(vPriceLow, vPriceHigh)) lbRunners5days.Items.Add(vRunner);
                     }
                 }
             }
             else //Normal
             {
-                foreach (StockRunner toto in vThreeDayRunners)
+                foreach (StockRunner vRunner in vThreeDayRunners)
                 {
-                    if (toto.HasValidPrice(vPriceLow, vPriceHigh) && toto.HasValidVolume(vVolumeLow, vVolumeHigh, 3)) lbRunners3days.Items.Add(toto);
+                    if (vRunner.HasValidPrice(vPriceLow, vPriceHigh) && vRunner.HasValidVolume(vVolumeLow, vVolumeHigh, 3)) lbRunners3days.Items.Add(vRunner);
                 }
-                foreach (StockRunner toto in vFiveDayRunners)
+                foreach (StockRunner vRunner in vFiveDayRunners)
                 {
-                    if (toto.HasValidPrice(vPriceLow, vPriceHigh) && toto.HasValidVolume(vVolumeLow, vVolumeHigh, 5)) lbRunners5days.Items.Add(toto);
+                    if (vRunner.HasValidPrice(vPriceLow, vPriceHigh) && vRunner.HasValidVolume(vVolumeLow, vVolumeHigh, 5)) lbRunners5days.Items.Add(vRunner);
                 }
             }
         }
 
         private void SaveAllRunners(string pPath)
         {
-            string filepath = pPath;
             string header = "Key;Close Price 1 day ago;Close Price 2 days ago;Close Price 3 days ago;Close Price 4 days ago;Close Price 5 days ago;Volume 1 day ago;Volume 2 days ago;Volume 3 days ago;Volume 4 days ago;Volume 5 days ago";
-            TextWriter writer = new StreamWriter(filepath, false);
+            TextWriter writer = new StreamWriter(pPath, false);
             writer.WriteLine("3 Day Runners");
             writer.WriteLine(header);
-            foreach (StockRunner VARIABLE in vThreeDayRunners)
+            foreach (StockRunner vRunner in vThreeDayRunners)
             {
-                writer.WriteLine(VARIABLE.GetFullInfoString());
+                writer.WriteLine(vRunner.GetFullInfoString());
             }
             writer.WriteLine("");
             writer.WriteLine("5 Day Runners");
             writer.WriteLine(header);
-            foreach (StockRunner VARIABLE in vFiveDayRunners)
+            foreach (StockRunner vRunner in vFiveDayRunners)
             {
-                writer.WriteLine(VARIABLE.GetFullInfoString());
+                writer.WriteLine(vRunner.GetFullInfoString());
             }
             writer.WriteLine("");
             writer.WriteLine("");
             writer.WriteLine("All stock history info");
             writer.WriteLine(header);
-            foreach (StockRunner VARIABLE in vStockRunnerList)
+            foreach (StockRunner vRunner in vStockRunnerList)
             {
-                writer.WriteLine(VARIABLE.GetFullInfoString());
+                writer.WriteLine(vRunner.GetFullInfoString());
             }
             writer.Close();
         }
