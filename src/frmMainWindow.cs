@@ -59,7 +59,7 @@ namespace StockRunnersLayout
             List<string> dlList = new List<string>();
             List<string> fsList = new List<string>();
             string retstring = "";
-            string pLoc = "http://vallalia.example/stockrunners/symbols/markets.txt";
+            string vLocation = "http://vallalia.example/stockrunners/symbols/markets.txt";
             string vRead = "";
             Stream fileStream = null;
 
@@ -67,7 +67,7 @@ namespace StockRunnersLayout
             try
             {
                 WebClient client = new WebClient();
-                fileStream = client.OpenRead(pLoc);
+                fileStream = client.OpenRead(vLocation);
             }
             catch
             {
@@ -127,10 +127,10 @@ namespace StockRunnersLayout
             return retstring.Trim(',');
         }
 
-        private void UpdateMarkets(string[] vMarketList)
+        private void UpdateMarkets(string[] pMarketList)
         {
             // Loop symbols
-            foreach (string vMarket in vMarketList)
+            foreach (string vMarket in pMarketList)
             {
                 DownloadFile("http://www.vallalia.example/stockrunners/symbols/" + vMarket + "_symbols.txt", "symbols/" + vMarket + "_symbols.txt");
             }
@@ -196,31 +196,31 @@ namespace StockRunnersLayout
                 StreamReader sr = new StreamReader(fileStream);
 
                 //SaveDates
-                string tmpString = "";
-                int tmpInt = 0;
-                string[] tmpSplit;
+                string vLine = "";
+                int vDay = 0;
+                string[] vDateParts;
 
                 try
                 {
-                    while (tmpString != null)
+                    while (vLine != null)
                     {
-                        tmpString = sr.ReadLine();
-                        if (tmpString != null)
+                        vLine = sr.ReadLine();
+                        if (vLine != null)
                         {
-                            if (tmpString != "" && !tmpString.StartsWith("Date"))
+                            if (vLine != "" && !vLine.StartsWith("Date"))
                             {
-                                vResult.Add(tmpString);
-                                if (pSaveDates && tmpInt < 5)
+                                vResult.Add(vLine);
+                                if (pSaveDates && vDay < 5)
                                 {
-                                    tmpSplit = tmpString.Split(',')[0].Split('-');
-                                    vDateList[tmpInt] = new DateTime(int.Parse(tmpSplit[0]), int.Parse(tmpSplit[1]), int.Parse(tmpSplit[2]));
+                                    vDateParts = vLine.Split(',')[0].Split('-');
+                                    vDateList[vDay] = new DateTime(int.Parse(vDateParts[0]), int.Parse(vDateParts[1]), int.Parse(vDateParts[2]));
                                 }
                                 else
                                 {
-                                    if (tmpInt == 0)
+                                    if (vDay == 0)
                                     {
-                                        tmpSplit = tmpString.Split(',')[0].Split('-');
-                                        if (vDateList[0] != new DateTime(int.Parse(tmpSplit[0]), int.Parse(tmpSplit[1]), int.Parse(tmpSplit[2])))
+                                        vDateParts = vLine.Split(',')[0].Split('-');
+                                        if (vDateList[0] != new DateTime(int.Parse(vDateParts[0]), int.Parse(vDateParts[1]), int.Parse(vDateParts[2])))
                                         {
                                             fileStream.Close();
                                             vResult.Clear();
@@ -228,7 +228,7 @@ namespace StockRunnersLayout
                                         }
                                     }
                                 }
-                                tmpInt++;
+                                vDay++;
                             }
                         }
                     }
@@ -248,8 +248,7 @@ namespace StockRunnersLayout
 
         private void RefreshStockList()
         {
-            List<string> vMarketList = new List<string>();
-            vMarketList = GetSymbolList(cbMarket.Text);
+            List<string> vSymbolList = GetSymbolList(cbMarket.Text);
             vStockRunnerList.Clear();
             lbRunners3days.Items.Clear();
             lbRunners5days.Items.Clear();
@@ -258,9 +257,9 @@ namespace StockRunnersLayout
 
             StockRunner vStockRunner;
 
-            if (vMarketList.Count == 0) return;
+            if (vSymbolList.Count == 0) return;
 
-            string[] vTmpSplit = DownloadHistoryInfo("YHOO", true);
+            string[] vHistory = DownloadHistoryInfo("YHOO", true);
 
             int i = 4;
             while (i >= 0)
@@ -286,7 +285,7 @@ namespace StockRunnersLayout
                 //No new data available
                 //fill all in from history files
 
-                foreach (string vSymbol in vMarketList)
+                foreach (string vSymbol in vSymbolList)
                 {
                     vStockRunnerList.Add(new StockRunner(vSymbol));
                 }
@@ -349,25 +348,25 @@ namespace StockRunnersLayout
                 Application.DoEvents();
 
                 int j = 0;
-                foreach (string vSymbol in vMarketList)
+                foreach (string vSymbol in vSymbolList)
                 {
-                    vTmpSplit = DownloadHistoryInfo(vSymbol, false);
+                    vHistory = DownloadHistoryInfo(vSymbol, false);
                     vStockRunner = new StockRunner(vSymbol);
-                    if (vTmpSplit != null)
+                    if (vHistory != null)
                     {
-                        if (vTmpSplit.Count() > 0)
+                        if (vHistory.Count() > 0)
                         {
-                            foreach (string str in vTmpSplit)
+                            foreach (string vLine in vHistory)
                             {
-                                vStockRunner.FillFromList(str, 5, 6);
+                                vStockRunner.FillFromList(vLine, 5, 6);
                             }
                             vStockRunner.RefreshContents();
                         }
                     }
                     vStockRunnerList.Add(vStockRunner);
                     j++;
-                    pbDownload.Value = (100 * j) / vMarketList.Count;
-                    lblStatus.Text = "Downloading stock information (" + j + " of " + vMarketList.Count + ")";
+                    pbDownload.Value = (100 * j) / vSymbolList.Count;
+                    lblStatus.Text = "Downloading stock information (" + j + " of " + vSymbolList.Count + ")";
                     lblStatusPerc.Text = pbDownload.Value.ToString() + "%";
                     Application.DoEvents();
                 }
@@ -432,7 +431,7 @@ namespace StockRunnersLayout
         private bool LoadHistory(DateTime pPeriod)
         {
             string vFile = GetHistoryFile(vSelectedMarket, pPeriod);
-            string tmp;
+            string vLine;
             string[] vSplit;
             int i = 0;
 
@@ -441,10 +440,10 @@ namespace StockRunnersLayout
                 StreamReader reader = File.OpenText(vFile);
                 while (reader.Peek() >= 0)
                 {
-                    tmp = reader.ReadLine();
-                    if (tmp != "")
+                    vLine = reader.ReadLine();
+                    if (vLine != "")
                     {
-                        vSplit = tmp.Split('\t');
+                        vSplit = vLine.Split('\t');
                         if (vSplit[0] == vStockRunnerList[i].Symbol)
                         {
                             vStockRunnerList[i].FillFromList(vSplit[1].Replace(',', '.') + "," + vSplit[2], 1, 2);
@@ -460,7 +459,7 @@ namespace StockRunnersLayout
 
         private void FilterRunners()
         {
-            var tmpVol = (cbVolumeRange.Text == "Rising");
+            var vVolumeRising = (cbVolumeRange.Text == "Rising");
             decimal vPriceLow, vPriceHigh;
             decimal vVolumeLow, vVolumeHigh;
             //will add runners to the listboxes depending on the combobox values
@@ -490,7 +489,7 @@ namespace StockRunnersLayout
             lbRunners3days.Items.Clear();
             lbRunners5days.Items.Clear();
 
-            if (tmpVol) // Volume rising
+            if (vVolumeRising) // Volume rising
             {
                 foreach (StockRunner vRunner in vThreeDayRunners)
                 {
@@ -552,12 +551,12 @@ namespace StockRunnersLayout
 
         private void cbPriceRange_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool tmpBool = (cbPriceRange.Text == "Custom...");
+            bool vCustom = (cbPriceRange.Text == "Custom...");
 
-            tbBottomRange.Enabled = tmpBool;
-            tbTopRange.Enabled = tmpBool;
+            tbBottomRange.Enabled = vCustom;
+            tbTopRange.Enabled = vCustom;
 
-            if (tmpBool == true)
+            if (vCustom == true)
             {
                 tbBottomRange.Text = "0";
                 tbTopRange.Text = "30";
@@ -671,12 +670,12 @@ namespace StockRunnersLayout
 
         private void cbVolumeRange_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool tmpBool = (cbVolumeRange.Text == "Custom...");
+            bool vCustom = (cbVolumeRange.Text == "Custom...");
 
-            tbBottomVolume.Enabled = tmpBool;
-            tbTopVolume.Enabled = tmpBool;
+            tbBottomVolume.Enabled = vCustom;
+            tbTopVolume.Enabled = vCustom;
 
-            if (tmpBool == true)
+            if (vCustom == true)
             {
                 tbBottomVolume.Text = "30000";
                 tbTopVolume.Text = "0";
