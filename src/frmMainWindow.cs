@@ -157,8 +157,7 @@ namespace StockRunnersLayout
             {
                 sr = new StreamReader(fileStream);
 
-                string vRead;
-                vRead = "";
+                string vRead = "";
                 using (TextWriter writer = new StreamWriter(pDestLoc, false))
                 {
                     while (vRead != null)
@@ -177,8 +176,8 @@ namespace StockRunnersLayout
             //read from internet
             DateTime vBeginDate = DateTime.Now.AddDays(-1);
             DateTime vCurrent = DateTime.Now.AddDays(-10);
-            string vSource = "http://ichart.finance.yahoo.com/table.csv?s=" + pSymbol + "&a=" + ((int)(vCurrent.Month - 1)).ToString() + "&b=" + (vCurrent.Day).ToString() + "&c=" + (vCurrent.Year).ToString() +
-                                                                                              "&d=" + ((int)(vBeginDate.Month - 1)).ToString() + "&e=" + (vBeginDate.Day).ToString() + "&f=" + (vBeginDate.Year).ToString() + "&g=d&ignore=.csv";
+            string vSource = "http://ichart.finance.yahoo.com/table.csv?s=" + pSymbol + "&a=" + (vCurrent.Month - 1).ToString() + "&b=" + (vCurrent.Day).ToString() + "&c=" + (vCurrent.Year).ToString() +
+                                                                                              "&d=" + (vBeginDate.Month - 1).ToString() + "&e=" + (vBeginDate.Day).ToString() + "&f=" + (vBeginDate.Year).ToString() + "&g=d&ignore=.csv";
             List<string> vResult = new List<string>();
             Stream fileStream = null;
 
@@ -556,7 +555,7 @@ namespace StockRunnersLayout
             tbBottomRange.Enabled = vCustom;
             tbTopRange.Enabled = vCustom;
 
-            if (vCustom == true)
+            if (vCustom)
             {
                 tbBottomRange.Text = "0";
                 tbTopRange.Text = "30";
@@ -675,7 +674,7 @@ namespace StockRunnersLayout
             tbBottomVolume.Enabled = vCustom;
             tbTopVolume.Enabled = vCustom;
 
-            if (vCustom == true)
+            if (vCustom)
             {
                 tbBottomVolume.Text = "30000";
                 tbTopVolume.Text = "0";
@@ -703,7 +702,7 @@ namespace StockRunnersLayout
 
         private void tbEnterPressed(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) FilterRunners();
+            if (e.KeyChar == (char)Keys.Enter) FilterRunners();
         }
 
         private void refreshToolStripMenuItem_Click(object sender, EventArgs e)
