@@ -2,15 +2,15 @@ namespace StockRunnersLayout
 {
     partial class frmMainWindow
     {
-        /// 
+        /// <summary>
         /// Required designer variable.
-        /// 
+        /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        /// 
+        /// <summary>
         /// Clean up any resources being used.
-        /// 
-        /// true if managed resources should be disposed; otherwise, false.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -22,10 +22,10 @@ namespace StockRunnersLayout
 
         #region Windows Form Designer generated code
 
-        /// 
+        /// <summary>
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
-        /// 
+        /// </summary>
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMainWindow));
